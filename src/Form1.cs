@@ -103,7 +103,21 @@ namespace LORLANO
                 {
                     serialPort1.PortName=comports.SelectedItem.ToString();                
                     serialPort1.Open();
-
+                    // Mono never raises DataReceived, so a background thread polls the port for it.
+                    if(Type.GetType("Mono.Runtime")!=null)
+                    {
+                        new Thread(delegate()
+                        {
+                            try
+                            {
+                                while(serialPort1.IsOpen)
+                                {
+                                    if(serialPort1.BytesToRead>0) serialPort1_DataReceived(serialPort1, null);
+                                    Thread.Sleep(10);
+                                }
+                            }catch(Exception){}
+                        }){ IsBackground=true }.Start();
+                    }
                 }
                 //判断是否打开，然后发送联机命令到下位机
                 if(serialPort1.IsOpen==true)
