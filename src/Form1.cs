@@ -491,10 +491,7 @@ namespace LORLANO
                                         the_TVS200VRecordUnion.m_Bytes1=Com_dataframe[4];
                                         the_TVS200VRecordUnion.m_Bytes2=Com_dataframe[5];
                                         the_TVS200VRecordUnion.m_Bytes3=Com_dataframe[6];
-                                        // For this class the flag comes from bits 1 and 2 of frame
-                                        // byte 7, shifted down, so m_RecFlag holds 0..3. A raw
-                                        // 0x06 becomes 3.
-                                        the_TVS200VRecordUnion.m_Bytes4=(byte)((Com_dataframe[7]>>1)&0x03);
+                                        the_TVS200VRecordUnion.m_Bytes4=Com_dataframe[7];
                                         the_TVS200VRecordUnion.m_Bytes5=Com_dataframe[8];
                                         the_TVS200VRecordUnion.m_Bytes6=Com_dataframe[9];
                                         the_TVS200VRecordUnion.m_Bytes7=Com_dataframe[10];
@@ -570,9 +567,7 @@ namespace LORLANO
                                         the_tvs400vRecordUnion.m_Bytes1=Com_dataframe[4];
                                         the_tvs400vRecordUnion.m_Bytes2=Com_dataframe[5];
                                         the_tvs400vRecordUnion.m_Bytes3=Com_dataframe[6];
-                                        // Same shift as the 200V record: the flag byte becomes
-                                        // 0..3, taken from bits 1 and 2 of frame byte 7.
-                                        the_tvs400vRecordUnion.m_Bytes4=(byte)((Com_dataframe[7]>>1)&0x03);
+                                        the_tvs400vRecordUnion.m_Bytes4=Com_dataframe[7];
                                         the_tvs400vRecordUnion.m_Bytes5=Com_dataframe[8];
                                         the_tvs400vRecordUnion.m_Bytes6=Com_dataframe[9];
                                         the_tvs400vRecordUnion.m_Bytes7=Com_dataframe[10];
@@ -1443,7 +1438,7 @@ namespace LORLANO
             // written.
             byte[] sendBuf=new byte[20];
             sendBuf[0]=0xff;
-            sendBuf[1]=0x05;
+            sendBuf[1]=0x06;
             sendBuf[2]=0x19;
             sendBuf[3]=(byte)(0xD3);
             sendBuf[4]=(byte)(0x3D);

@@ -32,12 +32,10 @@ namespace LORLANO.Tests
             {
                 tester.Field<ComboBox>("comports").SelectedItem = PtyTester.Port;
                 tester.Click("ConnectButton");
-                Assert.Equal(new byte[] { 0xFF, 0x05, 0x01, 0x02, CRC_8.CRC8(new byte[] { 0xFF, 0x05, 0x01, 0x02 }, 4) }, tester.Expect(0x01));
+                Assert.Equal(PtyTester.Frame(0x01, 0x02), tester.Expect(0x01));
                 Assert.Equal("断开", tester.Field<Button>("ConnectButton").Text);
                 tester.Send(0x01);
-                var head = tester.Expect(0x18);
-                Assert.Equal(new byte[] { 0xFF, 0x06, 0x18, 0x55, 0xAA }, head.Take(5));
-                Assert.Equal(0, CRC_8.CRC8(head, 6));
+                Assert.Equal(PtyTester.Frame(0x18, 0x55, 0xAA), tester.Expect(0x18));
                 Assert.Equal("已联机", tester.Field<Label>("AlarmInfo").Text);
                 Assert.All(Buttons, name => Assert.True(tester.Field<Button>(name).Enabled, name));
                 Assert.NotNull(tester.Expect(0x01, 3000));
@@ -51,8 +49,7 @@ namespace LORLANO.Tests
             {
                 tester.Connect();
                 tester.Click("ConnectButton");
-                var frame = tester.Expect(0xF1);
-                Assert.Equal(new byte[] { 0xFF, 0x04, 0xF1, CRC_8.CRC8(frame, 3) }, frame);
+                Assert.Equal(PtyTester.Frame(0xF1), tester.Expect(0xF1));
                 tester.Send(0xF1);
                 // Well before the 3.5 s watchdog.
                 PtyTester.Pump(() => !tester.Field<SerialPort>("serialPort1").IsOpen, 1500);
@@ -80,15 +77,7 @@ namespace LORLANO.Tests
             {
                 tester.Connect();
                 string caption = null;
-                var answer = new Timer { Interval = 200 };
-                answer.Tick += delegate
-                {
-                    var box = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form != tester.Form);
-                    if (box == null) return;
-                    caption = box.Text;
-                    box.Close();
-                };
-                answer.Start();
+                var answer = PtyTester.Answer(box => { caption = box.Text; box.Close(); });
                 tester.Form.Close();
                 answer.Stop();
                 Assert.Equal("提示", caption);
@@ -111,9 +100,10 @@ namespace LORLANO.Tests
                 PtyTester.Pump(() => false, 300);
                 Assert.NotEqual("已联机", label.Text);
                 // Bytes before the FF start byte are skipped, and a frame split over two writes is still taken.
-                tester.SendRaw(new byte[] { 0x12, 0x34, 0xFF, 0x04 });
+                var frame = PtyTester.Frame(0x01);
+                tester.SendRaw(new byte[] { 0x12, 0x34 }.Concat(frame.Take(2)).ToArray());
                 PtyTester.Pump(() => false, 50);
-                tester.SendRaw(new byte[] { 0x01, CRC_8.CRC8(new byte[] { 0xFF, 0x04, 0x01 }, 3) });
+                tester.SendRaw(frame.Skip(2).ToArray());
                 Assert.True(PtyTester.Pump(() => label.Text == "已联机"));
             }
         }

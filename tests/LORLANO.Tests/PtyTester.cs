@@ -55,7 +55,29 @@ namespace LORLANO.Tests
 
         public T Field<T>(string name) => FormTests.Field<T>(Form, name);
 
-        public void Click(string button) => Field<Button>(button).PerformClick();
+        /// <summary>Clicks a button, first selecting the tab that holds it, as a user would.</summary>
+        public void Click(string name)
+        {
+            var button = Field<Button>(name);
+            if (button.Parent is TabPage page)
+                Field<TabControl>("MainTabControl").SelectedTab = page;
+            button.PerformClick();
+        }
+
+        /// <summary>Answers the dialogs that open next, in order, from a WinForms timer.</summary>
+        public static System.Windows.Forms.Timer Answer(params Action<Form>[] answers)
+        {
+            var queue = new Queue<Action<Form>>(answers);
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += delegate
+            {
+                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(form => !(form is Form1));
+                if (box == null || queue.Count == 0) return;
+                queue.Dequeue()(box);
+            };
+            timer.Start();
+            return timer;
+        }
 
         public static bool Pump(Func<bool> until, int milliseconds = 2000)
         {
@@ -68,13 +90,15 @@ namespace LORLANO.Tests
             return until();
         }
 
-        /// <summary>Writes FF, the length, the given code and payload, and the CRC.</summary>
-        public void Send(params byte[] body)
+        /// <summary>FF, the length, the given code and payload, and the CRC.</summary>
+        public static byte[] Frame(params byte[] body)
         {
             var frame = new byte[] { 0xFF, (byte)(body.Length + 3) }.Concat(body).Concat(new byte[1]).ToArray();
             frame[frame.Length - 1] = CRC_8.CRC8(frame, frame.Length - 1);
-            SendRaw(frame);
+            return frame;
         }
+
+        public void Send(params byte[] body) => SendRaw(Frame(body));
 
         public void SendRaw(byte[] bytes) => write(master, bytes, (IntPtr)bytes.Length);
 
