@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -20,6 +21,12 @@ namespace LORLANO.Tests
         static DataTable Table(PtyTester tester, string dataSet) => tester.Field<DataSet>(dataSet).Tables[0];
 
         static void AddRow(DataTable table) => table.Rows.Add((ushort)4, "24-3-5 9:7:2", "123.4", "130", 153.2m, "合格");
+
+        static IEnumerable<Control> AllControls(Control parent) =>
+            parent.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(AllControls(child)));
+
+        /// <summary>The save dialog's file name box, which opens with the name the program gives.</summary>
+        static ComboBox FileName(Form box) => AllControls(box).OfType<ComboBox>().First(combo => combo.Text.StartsWith("JALNORIX_TVS-"));
 
         static byte[] Record(byte code, uint id, byte flag)
         {
@@ -103,8 +110,7 @@ namespace LORLANO.Tests
                 string path = Path.Combine(Path.GetTempPath(), "lorlano-export-" + Guid.NewGuid() + ".xls");
                 Action<Form> save = box =>
                 {
-                    var name = AllControls(box).OfType<ComboBox>().First(combo => combo.Text.StartsWith("JALNORIX_TVS-"));
-                    name.Text = path;
+                    FileName(box).Text = path;
                     ((Button)box.AcceptButton).PerformClick();
                 };
                 try
@@ -123,7 +129,7 @@ namespace LORLANO.Tests
                     }
                     var cancel = PtyTester.Answer(box =>
                     {
-                        AllControls(box).OfType<ComboBox>().First(combo => combo.Text.StartsWith("JALNORIX_TVS-")).Text = path;
+                        FileName(box).Text = path;
                         box.CancelButton.PerformClick();
                     });
                     tester.Click("TVS50VExportButton");
@@ -136,9 +142,6 @@ namespace LORLANO.Tests
                 }
             }
         }
-
-        static System.Collections.Generic.IEnumerable<Control> AllControls(Control parent) =>
-            parent.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(AllControls(child)));
 
         [Fact]
         public void SetTimeSendsThePcClock()
