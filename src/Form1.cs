@@ -1389,8 +1389,16 @@ namespace LORLANO
                 }
                 if (MessageBox.Show("导出成功，现在就打开吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
                 {
-                    // Opens the file with whatever program Windows associates with its extension.
-                    System.Diagnostics.Process.Start(FilePath);
+                    // Opens the file with whatever program the system associates with its extension:
+                    // Windows' file association, or under Mono (which cannot start a document) xdg-open.
+                    if(Type.GetType("Mono.Runtime")!=null)
+                    {
+                        System.Diagnostics.Process.Start("xdg-open", "\"" + FilePath + "\"");
+                    }
+                    else
+                    {
+                        System.Diagnostics.Process.Start(FilePath);
+                    }
                 }
                 ExportProgressBar.Visible = false;
             }

@@ -2,7 +2,7 @@
 """Stand-in for the TVS tester, a device that is not here.
 
 Opens a pseudo-terminal, links PORT (default /dev/ttyUSB0) to it and answers the program's serial
-frames as ../shared/PROTOCOL.md lists them, from a records file with one record a line:
+frames as src/Form1.cs builds and parses them, from a records file with one record a line:
     class id flag yy-mm-dd hh:mm:ss U1mA lower upper
 e.g. "100 1005 0x04 24-03-05 09:07:02 153.2 1400 1600" (class 50, 100, 200 or 400; limits in
 tenths of a volt). Blank lines and lines starting with # are skipped.

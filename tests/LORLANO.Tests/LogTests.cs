@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -107,7 +108,7 @@ namespace LORLANO.Tests
         {
             using (var tester = new PtyTester())
             {
-                string path = Path.Combine(Path.GetTempPath(), "lorlano-export-" + Guid.NewGuid() + ".xls");
+                string path = Path.Combine(Path.GetTempPath(), "lorlano export " + Guid.NewGuid() + ".xls");
                 Action<Form> save = box =>
                 {
                     FileName(box).Text = path;
@@ -127,6 +128,8 @@ namespace LORLANO.Tests
                         Assert.Equal(Encoding.GetEncoding("gb2312").GetBytes(text), File.ReadAllBytes(path));
                         File.Delete(path);
                     }
+                    OpenOfferHandsFileToXdgOpen(tester, save, path);
+                    File.Delete(path);
                     var cancel = PtyTester.Answer(box =>
                     {
                         FileName(box).Text = path;
@@ -140,6 +143,31 @@ namespace LORLANO.Tests
                 {
                     File.Delete(path);
                 }
+            }
+        }
+
+        /// <summary>Answers Yes to the open offer once, with a recording xdg-open first on PATH.</summary>
+        static void OpenOfferHandsFileToXdgOpen(PtyTester tester, Action<Form> save, string path)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "lorlano-open-" + Guid.NewGuid()), opened = Path.Combine(folder, "opened");
+            string oldPath = Environment.GetEnvironmentVariable("PATH");
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "xdg-open"), "#!/bin/sh\nprintf '%s\\n' \"$@\" > \"" + opened + ".part\" && mv \"" + opened + ".part\" \"" + opened + "\"\n");
+            Process.Start("chmod", "+x " + Path.Combine(folder, "xdg-open")).WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", folder + ":" + oldPath);
+            try
+            {
+                var answer = PtyTester.Answer(save, box => box.DialogResult = DialogResult.Yes);
+                tester.Click("TVS100VExportButton");
+                answer.Stop();
+                Assert.True(PtyTester.Pump(() => File.Exists(opened)));
+                Assert.Equal(path + "\n", File.ReadAllText(opened));
+                Assert.False(tester.Field<ProgressBar>("ExportProgressBar").Visible);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", oldPath);
+                Directory.Delete(folder, true);
             }
         }
 
