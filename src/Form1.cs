@@ -58,9 +58,8 @@ namespace LORLANO
 
         /// <summary>
         /// Probes each port by opening and closing it. A port that throws, for example because
-        /// another program holds it, is left out of the list. Any failed probe sets the result
-        /// false and any later successful one sets it true again. The first entry is selected only
-        /// when the result ends true.
+        /// another program holds it, is left out of the list. The result is true when any port
+        /// opened, and then the first entry is selected.
         /// </summary>
         private bool IsPortOpen()
         {
@@ -83,7 +82,7 @@ namespace LORLANO
                             HavePort=true;
                         }
                     }
-                }catch(Exception){HavePort=false;}
+                }catch(Exception){}
             }
             if(HavePort==true)
             {
@@ -101,8 +100,17 @@ namespace LORLANO
             {
                 if(serialPort1.IsOpen==false)
                 {
-                    serialPort1.PortName=comports.SelectedItem.ToString();                
-                    serialPort1.Open();
+                    // No port selected, or a port that won't open, is reported and the state stays 联机.
+                    try
+                    {
+                        serialPort1.PortName=Convert.ToString(comports.SelectedItem);
+                        serialPort1.Open();
+                    }
+                    catch(Exception ex)
+                    {
+                        MessageBox.Show(ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        return;
+                    }
                     // Mono never raises DataReceived, so a background thread polls the port for it.
                     if(Type.GetType("Mono.Runtime")!=null)
                     {
@@ -209,7 +217,7 @@ namespace LORLANO
                             // bytes. A whole frame must arrive within one timer interval, which is
                             // 100 ms at the WinForms default since the designer sets no Interval.
                             // Otherwise ComRcvTimer_Tick discards the partial frame.
-                            ComRcvTimer.Enabled=true;//每个byte都重启定时器
+                            Invoke(new EventHandler(delegate { ComRcvTimer.Enabled=true; }));//每个byte都重启定时器
                         }
                     }
                     else
@@ -1330,14 +1338,28 @@ namespace LORLANO
                 //记录总行数
                 int TotalCount;
                 int RowRead=0;
+                // The rows are written from a copy, since DoEvents below lets rows arrive or the
+                // table be cleared meanwhile.
+                TableName = TableName.Copy();
                 TotalCount = TableName.Rows.Count;
                 //定义进度条的总长为记录总行数
                 ExportProgressBar.Maximum = TotalCount;
                 ExportProgressBar.Visible = true;
                 Stream myStream;
+                StreamWriter sw;
                 //打开写进给的文件。
-                myStream = saveFileDialog.OpenFile();
-                StreamWriter sw = new StreamWriter(myStream, Encoding.GetEncoding("gb2312"));
+                try
+                {
+                    // Mono's OpenFile returns null where .NET throws, so the writer is made here too.
+                    myStream = saveFileDialog.OpenFile();
+                    sw = new StreamWriter(myStream, Encoding.GetEncoding("gb2312"));
+                }
+                catch (Exception e)
+                {
+                    MessageBox.Show(e.Message, "Hint", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    ExportProgressBar.Visible = false;
+                    return;
+                }
                 string strLine="";
                 try
                 {
@@ -1358,7 +1380,7 @@ namespace LORLANO
                         ExportProgressBar.Value = RowRead;
                         // DoEvents pumps pending messages between rows, so other handlers can run
                         // during the export. This includes rows marshalled from the receive
-                        // thread.
+                        // thread, which go to the table and not to the copy written here.
                         Application.DoEvents();//让进度条及时刷新
 
                         string strLine1 = "";
@@ -1379,6 +1401,9 @@ namespace LORLANO
                 catch (Exception e)
                 {
                     MessageBox.Show(e.Message, "Hint", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    // A failed export is not reported as a success.
+                    ExportProgressBar.Visible = false;
+                    return;
                 }
                 finally
                 {

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.IO;
 using System.IO.Ports;
 using System.Linq;
 using System.Windows.Forms;
@@ -23,6 +25,26 @@ namespace LORLANO.Tests
         {
             using (var tester = new PtyTester())
                 Assert.Contains(PtyTester.Port, tester.Field<ComboBox>("comports").Items.Cast<string>());
+        }
+
+        [Fact]
+        public void ConnectWithoutAWorkingPortIsReported()
+        {
+            using (var tester = new PtyTester())
+            {
+                var captions = new List<string>();
+                var answer = PtyTester.Answer(box => { captions.Add(box.Text); box.Close(); }, box => { captions.Add(box.Text); box.Close(); });
+                // No port selected, then the listed port gone before 联机.
+                tester.Field<ComboBox>("comports").SelectedIndex = -1;
+                tester.Click("ConnectButton");
+                tester.Field<ComboBox>("comports").SelectedItem = PtyTester.Port;
+                File.Delete(PtyTester.Port);
+                tester.Click("ConnectButton");
+                answer.Stop();
+                Assert.Equal(new[] { "提示", "提示" }, captions);
+                Assert.False(tester.Field<SerialPort>("serialPort1").IsOpen);
+                Assert.Equal("联机", tester.Field<Button>("ConnectButton").Text);
+            }
         }
 
         [Fact]

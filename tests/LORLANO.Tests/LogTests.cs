@@ -138,6 +138,7 @@ namespace LORLANO.Tests
                     tester.Click("TVS50VExportButton");
                     cancel.Stop();
                     Assert.False(File.Exists(path));
+                    LockedFileIsReportedNotExported(tester, path);
                 }
                 finally
                 {
@@ -168,6 +169,33 @@ namespace LORLANO.Tests
             {
                 Environment.SetEnvironmentVariable("PATH", oldPath);
                 Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>An existing file that can't be written, as one another program holds, gives a hint and no success.</summary>
+        static void LockedFileIsReportedNotExported(PtyTester tester, string path)
+        {
+            File.WriteAllText(path, "old");
+            Process.Start("chattr", "+i \"" + path + "\"").WaitForExit();
+            try
+            {
+                var captions = new List<string>();
+                var answer = PtyTester.Answer(box =>
+                {
+                    FileName(box).Text = path;
+                    // The overwrite question opens inside the click, so the click must not hold up the answers.
+                    box.BeginInvoke((Action)(() => ((Button)box.AcceptButton).PerformClick()));
+                }, box => box.DialogResult = DialogResult.OK, box => { captions.Add(box.Text); box.Close(); },
+                   box => { captions.Add(box.Text); box.DialogResult = DialogResult.No; });
+                tester.Click("TVS50VExportButton");
+                answer.Stop();
+                Assert.Equal(new[] { "Hint" }, captions);
+                Assert.Equal("old", File.ReadAllText(path));
+                Assert.False(tester.Field<ProgressBar>("ExportProgressBar").Visible);
+            }
+            finally
+            {
+                Process.Start("chattr", "-i \"" + path + "\"").WaitForExit();
             }
         }
 

@@ -64,14 +64,14 @@ namespace LORLANO.Tests
             button.PerformClick();
         }
 
-        /// <summary>Answers the dialogs that open next, in order, from a WinForms timer.</summary>
+        /// <summary>Answers the dialogs that open next, in order, each time the topmost, from a WinForms timer.</summary>
         public static System.Windows.Forms.Timer Answer(params Action<Form>[] answers)
         {
             var queue = new Queue<Action<Form>>(answers);
             var timer = new System.Windows.Forms.Timer { Interval = 200 };
             timer.Tick += delegate
             {
-                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(form => !(form is Form1));
+                var box = Application.OpenForms.Cast<Form>().LastOrDefault(form => !(form is Form1));
                 if (box == null || queue.Count == 0) return;
                 queue.Dequeue()(box);
             };
