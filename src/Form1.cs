@@ -235,7 +235,7 @@ namespace LORLANO
                         // for example, declares 5 and ends after its fifth byte.
                         if(framelength==Com_fillidx)
                         {
-                            ComRcvTimer.Enabled=false;
+                            Invoke(new EventHandler(delegate { ComRcvTimer.Enabled=false; }));
                         //进行校验
                             crcCheck=CRC_8.CRC8(Com_dataframe,framelength);
                             if(crcCheck==0)
