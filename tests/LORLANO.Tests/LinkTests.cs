@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Ports;
@@ -33,7 +34,8 @@ namespace LORLANO.Tests
             using (var tester = new PtyTester())
             {
                 var captions = new List<string>();
-                var answer = PtyTester.Answer(box => { captions.Add(box.Text); box.Close(); }, box => { captions.Add(box.Text); box.Close(); });
+                Action<Form> record = box => { captions.Add(box.Text); box.Close(); };
+                var answer = PtyTester.Answer(record, record);
                 // No port selected, then the listed port gone before 联机.
                 tester.Field<ComboBox>("comports").SelectedIndex = -1;
                 tester.Click("ConnectButton");
