@@ -136,8 +136,8 @@ namespace LORLANO
                     // reply with code 0x01 marks the device as connected.
                     sendBuf[0]=0xff;
                     sendBuf[1]=0x05;
-                    sendBuf[2]=(byte)(0x01);
-                    sendBuf[3]=(byte)(0x02); 
+                    sendBuf[2]=0x01;
+                    sendBuf[3]=0x02; 
                     sendBuf[4] =CRC_8.CRC8(sendBuf, 4);
 
                     serialPort1.Write(sendBuf,0,5);
@@ -159,7 +159,7 @@ namespace LORLANO
 
                     sendBuf[0]=0xff;
                     sendBuf[1]=0x04;
-                    sendBuf[2]=(byte)(0x0f1);
+                    sendBuf[2]=0xf1;
                     //结束定时器
                     ConnectTimer.Stop();
                     ConnectTimer.Enabled =false;
@@ -228,7 +228,7 @@ namespace LORLANO
                         if(Com_fillidx> 128)Com_fillidx=0;//保护性措施，防止越界
                         Com_dataframe[Com_fillidx]=sByte;
                         Com_fillidx++;
-                        if(Com_fillidx==2) framelength=(short)sByte;
+                        if(Com_fillidx==2) framelength=sByte;
                         // A frame is complete once the byte count reaches the length taken from
                         // byte 1. That byte therefore counts every byte of the frame, including
                         // the 0xFF start and the trailing CRC. The connect frame FF 05 01 02 crc,
@@ -1030,8 +1030,8 @@ namespace LORLANO
             
             sendBuf1[0]=0xff;
             sendBuf1[1]=0x05;
-            sendBuf1[2]=(byte)(0x01);
-            sendBuf1[3]=(byte)(0x02);
+            sendBuf1[2]=0x01;
+            sendBuf1[3]=0x02;
             sendBuf1[4] =CRC_8.CRC8(sendBuf1, 4);
       
             serialPort1.Write(sendBuf1,0,5);
@@ -1061,9 +1061,9 @@ namespace LORLANO
             byte[] sendBuf=new byte[20];
             sendBuf[0]=0xff;
             sendBuf[1]=0x06;
-            sendBuf[2]=(byte)(0x18);
-            sendBuf[3]=(byte)(0x55);
-            sendBuf[4]=(byte)(0xAA);
+            sendBuf[2]=0x18;
+            sendBuf[3]=0x55;
+            sendBuf[4]=0xAA;
             sendBuf[5]=CRC_8.CRC8(sendBuf, 5);
 
             if(serialPort1.IsOpen==true)
@@ -1082,7 +1082,7 @@ namespace LORLANO
             byte[] sendBuf=new byte[20];
             sendBuf[0]=0xff;
             sendBuf[1]=0x04;
-            sendBuf[2]=(byte)(0x10);
+            sendBuf[2]=0x10;
             sendBuf[3]=CRC_8.CRC8(sendBuf, 3);
 
             if(serialPort1.IsOpen==true)
@@ -1098,7 +1098,7 @@ namespace LORLANO
             byte[] sendBuf=new byte[20];
             sendBuf[0]=0xff;
             sendBuf[1]=0x04;
-            sendBuf[2]=(byte)(0x12);
+            sendBuf[2]=0x12;
             sendBuf[3]=CRC_8.CRC8(sendBuf, 3);
 
             if(serialPort1.IsOpen==true)
@@ -1114,7 +1114,7 @@ namespace LORLANO
             byte[] sendBuf=new byte[20];
             sendBuf[0]=0xff;
             sendBuf[1]=0x04;
-            sendBuf[2]=(byte)(0x14);
+            sendBuf[2]=0x14;
             sendBuf[3]=CRC_8.CRC8(sendBuf, 3);
 
             if(serialPort1.IsOpen==true)
@@ -1130,7 +1130,7 @@ namespace LORLANO
             byte[] sendBuf=new byte[20];
             sendBuf[0]=0xff;
             sendBuf[1]=0x04;
-            sendBuf[2]=(byte)(0x16);
+            sendBuf[2]=0x16;
             sendBuf[3]=CRC_8.CRC8(sendBuf, 3);
 
             if(serialPort1.IsOpen==true)
@@ -1149,9 +1149,9 @@ namespace LORLANO
             byte[] sendBuf=new byte[20];
             sendBuf[0]=0xff;
             sendBuf[1]=0x06;
-            sendBuf[2]=(byte)(0x11);
-            sendBuf[3]=(byte)(0xde);
-            sendBuf[4]=(byte)(0x00);
+            sendBuf[2]=0x11;
+            sendBuf[3]=0xde;
+            sendBuf[4]=0x00;
             sendBuf[5]=CRC_8.CRC8(sendBuf,5);
 
             if(serialPort1.IsOpen==true)
@@ -1167,9 +1167,9 @@ namespace LORLANO
             byte[] sendBuf=new byte[20];
             sendBuf[0]=0xff;
             sendBuf[1]=0x06;
-            sendBuf[2]=(byte)(0x13);
-            sendBuf[3]=(byte)(0xde);
-            sendBuf[4]=(byte)(0x00);
+            sendBuf[2]=0x13;
+            sendBuf[3]=0xde;
+            sendBuf[4]=0x00;
             sendBuf[5]=CRC_8.CRC8(sendBuf, 5);
 
             if(serialPort1.IsOpen==true)
@@ -1185,9 +1185,9 @@ namespace LORLANO
             byte[] sendBuf=new byte[20];
             sendBuf[0]=0xff;
             sendBuf[1]=0x06;
-            sendBuf[2]=(byte)(0x15);
-            sendBuf[3]=(byte)(0xde);
-            sendBuf[4]=(byte)(0x00);
+            sendBuf[2]=0x15;
+            sendBuf[3]=0xde;
+            sendBuf[4]=0x00;
             sendBuf[5]=CRC_8.CRC8(sendBuf, 5);
 
             if(serialPort1.IsOpen==true)
@@ -1203,9 +1203,9 @@ namespace LORLANO
             byte[] sendBuf=new byte[20];
             sendBuf[0]=0xff;
             sendBuf[1]=0x06;
-            sendBuf[2]=(byte)(0x17);
-            sendBuf[3]=(byte)(0xde);
-            sendBuf[4]=(byte)(0x00);
+            sendBuf[2]=0x17;
+            sendBuf[3]=0xde;
+            sendBuf[4]=0x00;
             sendBuf[5]=CRC_8.CRC8(sendBuf, 5);
 
             if(serialPort1.IsOpen==true)
@@ -1473,8 +1473,8 @@ namespace LORLANO
             sendBuf[0]=0xff;
             sendBuf[1]=0x06;
             sendBuf[2]=0x19;
-            sendBuf[3]=(byte)(0xD3);
-            sendBuf[4]=(byte)(0x3D);
+            sendBuf[3]=0xD3;
+            sendBuf[4]=0x3D;
             sendBuf[5]=CRC_8.CRC8(sendBuf, 5);
 
             if(serialPort1.IsOpen==true)
