@@ -65,10 +65,7 @@ namespace LORLANO
         {
             bool HavePort=false;
 
-            string[] PortNames;
-            PortNames=SerialPort.GetPortNames();
-
-            foreach(string sName in PortNames)
+            foreach(string sName in SerialPort.GetPortNames())
             {
                 try
                 {
@@ -194,7 +191,7 @@ namespace LORLANO
 
             try
             {
-                byte sByte, crcCheck;
+                byte sByte;
                 for(int i = 0; i<n;i++)
                 {
                     // Checked before every byte because the 0xF1 reply closes the port inside this
@@ -237,13 +234,9 @@ namespace LORLANO
                         {
                             Invoke(new EventHandler(delegate { ComRcvTimer.Enabled=false; }));
                         //进行校验
-                            crcCheck=CRC_8.CRC8(Com_dataframe,framelength);
-                            if(crcCheck==0)
+                            if(CRC_8.CRC8(Com_dataframe,framelength)==0)
                             {
-                                int pc;
-                                pc= Com_dataframe[2];
-
-                                switch(pc)
+                                switch(Com_dataframe[2])
                                 {
                                     case 0x01:
                                     { 
@@ -1334,7 +1327,7 @@ namespace LORLANO
             saveFileDialog.FileName = FileName;//设置保存文件名
             if (saveFileDialog.ShowDialog()==DialogResult.OK)
             {
-                string FilePath = saveFileDialog.FileName.ToString();
+                string FilePath = saveFileDialog.FileName;
                 //记录总行数
                 int TotalCount;
                 int RowRead=0;
@@ -1370,7 +1363,7 @@ namespace LORLANO
                     {
                         strLine +="\t";
                     }
-                        strLine += TableName.Columns[i].ColumnName.ToString();
+                        strLine += TableName.Columns[i].ColumnName;
                     }
                     sw.WriteLine(strLine);
                     //写内容
