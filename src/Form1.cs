@@ -1019,15 +1019,15 @@ namespace LORLANO
         /// </summary>
         private void ConnectTimer_Tick(object sender, EventArgs e)
         {
-            Byte[] sendBuf1=new byte[20];
+            byte[] sendBuf=new byte[20];
             
-            sendBuf1[0]=0xff;
-            sendBuf1[1]=0x05;
-            sendBuf1[2]=0x01;
-            sendBuf1[3]=0x02;
-            sendBuf1[4] =CRC_8.CRC8(sendBuf1, 4);
+            sendBuf[0]=0xff;
+            sendBuf[1]=0x05;
+            sendBuf[2]=0x01;
+            sendBuf[3]=0x02;
+            sendBuf[4] =CRC_8.CRC8(sendBuf, 4);
       
-            serialPort1.Write(sendBuf1,0,5);
+            serialPort1.Write(sendBuf,0,5);
         }
 
 
